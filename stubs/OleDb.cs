@@ -1,0 +1,63 @@
+// Stand-in for System.Data.OleDb and the Microsoft Jet OLE DB provider, which don't run off Windows.
+// It hands the SQL on to SQLite through Mono.Data.Sqlite, and holds only the members that Form1 calls.
+// The database file named by the connection string's Data Source is opened in the program's own folder.
+namespace System.Data.OleDb {
+
+    public enum OleDbType {
+        Integer = System.Data.DbType.Int32,
+        VarWChar = System.Data.DbType.String
+    }
+
+    public class OleDbParameter {
+
+        internal Mono.Data.Sqlite.SqliteParameter Parameter;
+
+        public OleDbParameter(string name, OleDbType dataType, int size, string sourceColumn) {
+            this.Parameter = new Mono.Data.Sqlite.SqliteParameter(name, (System.Data.DbType)dataType, size, sourceColumn);
+        }
+
+        public OleDbParameter(string name, OleDbType dataType, int size, System.Data.ParameterDirection direction, bool isNullable, byte precision, byte scale, string sourceColumn, System.Data.DataRowVersion sourceVersion, object value) {
+            this.Parameter = new Mono.Data.Sqlite.SqliteParameter(name, (System.Data.DbType)dataType, size, direction, isNullable, precision, scale, sourceColumn, sourceVersion, value);
+        }
+    }
+
+    public class OleDbConnection {
+
+        public string ConnectionString { get; set; }
+    }
+
+    public class OleDbCommand {
+
+        public string CommandText { get; set; }
+
+        public OleDbConnection Connection { get; set; }
+
+        public System.Collections.Generic.List<OleDbParameter> Parameters { get; } = new System.Collections.Generic.List<OleDbParameter>();
+    }
+
+    public class OleDbDataAdapter : System.Data.Common.DataAdapter {
+
+        public OleDbCommand SelectCommand { get; set; }
+
+        public OleDbCommand InsertCommand { get; set; }
+
+        public OleDbCommand UpdateCommand { get; set; }
+
+        public OleDbCommand DeleteCommand { get; set; }
+
+        public override int Fill(System.Data.DataSet dataSet) {
+            string source = new System.Data.Common.DbConnectionStringBuilder() { ConnectionString = this.SelectCommand.Connection.ConnectionString }["Data Source"].ToString();
+            string file = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, source.Substring((source.LastIndexOf('\\') + 1)));
+            using (Mono.Data.Sqlite.SqliteConnection connection = new Mono.Data.Sqlite.SqliteConnection(("Data Source=" + file))) {
+                connection.Open();
+                Mono.Data.Sqlite.SqliteCommand command = new Mono.Data.Sqlite.SqliteCommand(this.SelectCommand.CommandText, connection);
+                foreach (OleDbParameter parameter in this.SelectCommand.Parameters) {
+                    command.Parameters.Add(parameter.Parameter);
+                }
+                using (System.Data.IDataReader reader = command.ExecuteReader()) {
+                    return this.Fill(dataSet, "Table", reader, 0, 0);
+                }
+            }
+        }
+    }
+}
