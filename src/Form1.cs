@@ -409,6 +409,13 @@ namespace PasswordMe {
         }
 
         private void cmdFind_Click(object sender, System.EventArgs e) {
+            for (int i = 0; (i < this.MemoryObject.PASSWORD.Rows.Count); i++) {
+                if ((((Dataset1.PASSWORDRow)this.MemoryObject.PASSWORD.Rows[i]).NAME == this.txtname.Text)) {
+                    this.Current_row = i;
+                    this.ShowRecord();
+                    return;
+                }
+            }
         }
     }
 }

@@ -49,5 +49,22 @@ namespace PasswordMe.Tests {
             this.Click("cmdNext");
             Xunit.Assert.Equal(new string[] { "3", "Carl", "Clark" }, this.Shown());
         }
+
+        [Xunit.Fact]
+        public void FindShowsTheNamedRowAndNextGoesOnFromIt() {
+            this.form.Controls["txtname"].Text = "Bert";
+            this.Click("cmdFind");
+            Xunit.Assert.Equal(new string[] { "2", "Bert", "Brown" }, this.Shown());
+            this.Click("cmdNext");
+            Xunit.Assert.Equal(new string[] { "3", "Carl", "Clark" }, this.Shown());
+        }
+
+        [Xunit.Fact]
+        public void FindWithAnUnknownNameLeavesTheForm() {
+            this.Click("cmdFirst");
+            this.form.Controls["txtname"].Text = "Nobody";
+            this.Click("cmdFind");
+            Xunit.Assert.Equal(new string[] { "1", "Nobody", "Adams" }, this.Shown());
+        }
     }
 }
