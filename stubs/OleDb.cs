@@ -1,23 +1,20 @@
 // Stand-in for System.Data.OleDb and the Microsoft Jet OLE DB provider, which don't run off Windows.
-// It hands the SQL on to SQLite through Mono.Data.Sqlite, and holds only the members that Form1 calls.
+// It hands the SQL on to SQLite through Mono.Data.Sqlite, and holds only the members that Form1 calls;
+// parameters are only held, as no job runs the Insert, Update or Delete command.
 // The database file named by the connection string's Data Source is opened in the program's own folder.
 namespace System.Data.OleDb {
 
     public enum OleDbType {
-        Integer = System.Data.DbType.Int32,
-        VarWChar = System.Data.DbType.String
+        Integer,
+        VarWChar
     }
 
     public class OleDbParameter {
 
-        internal Mono.Data.Sqlite.SqliteParameter Parameter;
-
         public OleDbParameter(string name, OleDbType dataType, int size, string sourceColumn) {
-            this.Parameter = new Mono.Data.Sqlite.SqliteParameter(name, (System.Data.DbType)dataType, size, sourceColumn);
         }
 
         public OleDbParameter(string name, OleDbType dataType, int size, System.Data.ParameterDirection direction, bool isNullable, byte precision, byte scale, string sourceColumn, System.Data.DataRowVersion sourceVersion, object value) {
-            this.Parameter = new Mono.Data.Sqlite.SqliteParameter(name, (System.Data.DbType)dataType, size, direction, isNullable, precision, scale, sourceColumn, sourceVersion, value);
         }
     }
 
@@ -51,9 +48,6 @@ namespace System.Data.OleDb {
             using (Mono.Data.Sqlite.SqliteConnection connection = new Mono.Data.Sqlite.SqliteConnection(("Data Source=" + file))) {
                 connection.Open();
                 Mono.Data.Sqlite.SqliteCommand command = new Mono.Data.Sqlite.SqliteCommand(this.SelectCommand.CommandText, connection);
-                foreach (OleDbParameter parameter in this.SelectCommand.Parameters) {
-                    command.Parameters.Add(parameter.Parameter);
-                }
                 using (System.Data.IDataReader reader = command.ExecuteReader()) {
                     return this.Fill(dataSet, "Table", reader, 0, 0);
                 }
